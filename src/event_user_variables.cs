@@ -1,4 +1,3 @@
-using DalraRo_lib;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -15,8 +15,14 @@ namespace EvriTec
         public leoComms()
         {    
         }
+        /// <summary>
+        /// After a firmware upgrade the unit answers to its factory PIN again, so the stored
+        /// supervisor PIN goes back to its default; the port stays.
+        /// </summary>
         public void resetDefaults()
         {
+            EvriTec.Properties.Settings.Default.supervisorPin = (string)EvriTec.Properties.Settings.Default.Properties["supervisorPin"].DefaultValue;
+            EvriTec.Properties.Settings.Default.Save();
         }
         /// <summary>
         /// Short waits block the thread. From 600 ms up, it polls every 100 ms and pumps window

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace EvriTec
+{
+    public class bluetoothManager : Form
+    {
+        public bluetoothManager()
+        {
+        }
+    }
+}
