@@ -63,21 +63,30 @@ namespace EvriTec.Tests
         }
 
         /// <summary>
-        /// Hands each modal window that opens from now on to answer, on the UI thread, until it
-        /// returns true. Returns the texts of the message boxes it saw.
+        /// Hands each modal window that opens from now on, newest first, to answer on the UI
+        /// thread until it returns true. The answer runs outside the timer's tick, so that a
+        /// dialog it opens in turn is answered too. Returns the texts of the message boxes seen.
         /// </summary>
         public static System.Collections.Generic.List<string> Answer(Func<Form, bool> answer)
         {
             System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
             Timer timer = new Timer();
+            bool pending = false;
             timer.Interval = 200;
             timer.Tick += delegate
             {
-                foreach (Form form in Application.OpenForms)
+                if (pending) return;
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
                 {
+                    Form form = Application.OpenForms[i];
                     if (!form.Modal || !form.Visible) continue;
-                    if (form.GetType().Name == "MessageBoxForm") seen.Add(form.Text + ": " + MessageText(form));
-                    if (answer(form)) timer.Stop();
+                    pending = true;
+                    form.BeginInvoke((MethodInvoker)delegate
+                    {
+                        pending = false;
+                        if (form.GetType().Name == "MessageBoxForm") seen.Add(form.Text + ": " + MessageText(form));
+                        if (answer(form)) timer.Stop();
+                    });
                     break;
                 }
             };
