@@ -1,9 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
 namespace EvriTec
 {
+    /// <summary>
+    /// The unit's setup as the screens edit it: tracking, the event table, the constants, the
+    /// rules (alarmFormat) and the user strings, triggers and variables. Each part is one
+    /// settings code of the unit; getValue and setValue turn a part into the text the unit
+    /// stores under its code and back.
+    /// </summary>
     public class alarm
     {
-        public string[] userStrings = new string[8];
+        /// <summary>
+        /// The codes of the setup that the event wizard reads and sends.
+        /// </summary>
+        public static readonly string[] setupCodes = { "e", "v", "s", "u", "t" };
+
+        public bool tracking = false;
+        public string[] userStrings = new string[(int)ALARM_GLOBALS.STRCONSTS];
         public bool[] userTriggers = new bool[32];
         public string[] userVariables = new string[8];
+        public byte[,] events = new byte[(int)ALARM_GLOBALS.EVENTS, 2];
+        public int eventCount = 0;
+        public long[] constants = new long[(int)ALARM_GLOBALS.CONST];
+        public List<alarmFormat> alarmFormats = new List<alarmFormat>();
+
+        public alarm()
+        {
+            for (int i = 0; i < userStrings.Length; i++)
+                userStrings[i] = "";
+            for (int i = 0; i < userVariables.Length; i++)
+                userVariables[i] = "";
+        }
+
+        /// <summary>
+        /// Appends one row to the event table and returns its index, which a rule's alarmIDXA or
+        /// alarmIDXB names.
+        /// </summary>
+        public byte addEvent(byte category, byte item)
+        {
+            events[eventCount, 0] = category;
+            events[eventCount, 1] = item;
+            return (byte)eventCount++;
+        }
+
+        public string getValue(string code)
+        {
+            switch (code)
+            {
+                case "71":
+                    return tracking ? "y" : "n";
+                case "e":
+                    string rules = alarmFormats.Count.ToString("000");
+                    foreach (alarmFormat rule in alarmFormats)
+                        rules += BitConverter.ToString(rule.compileMessageFormat(), 0, 8).Replace("-", "");
+                    return rules;
+                case "v":
+                    string rows = eventCount.ToString("000");
+                    for (int i = 0; i < eventCount; i++)
+                        rows += events[i, 0].ToString("X2") + events[i, 1].ToString("X2");
+                    return rows;
+                case "s":
+                    return string.Join("|", userStrings);
+                case "u":
+                    return string.Join("|", userVariables);
+                case "t":
+                    uint bits = 0;
+                    for (int i = 0; i < userTriggers.Length; i++)
+                        if (userTriggers[i])
+                            bits |= 1u << i;
+                    return bits.ToString("X8");
+            }
+            throw new ArgumentException("Unknown setting " + code);
+        }
+
+        public void setValue(string code, string value)
+        {
+            switch (code)
+            {
+                case "71":
+                    tracking = value == "y";
+                    break;
+                case "e":
+                    alarmFormats.Clear();
+                    for (int i = 0; i < int.Parse(value.Substring(0, 3)); i++)
+                    {
+                        byte[] b = hexBytes(value.Substring(3 + i * 16, 16));
+                        alarmFormat rule = new alarmFormat();
+                        rule.alarmMODA = b[(int)EQUATIONS.MODA];
+                        rule.alarmIDXA = b[(int)EQUATIONS.IDXA];
+                        rule.alarmMODB = b[(int)EQUATIONS.MODB];
+                        rule.alarmIDXB = b[(int)EQUATIONS.IDXB];
+                        rule.alarmOP = b[(int)EQUATIONS.OP];
+                        rule.alarmACT = b[(int)EQUATIONS.ACT];
+                        rule.alarmOUT = b[(int)EQUATIONS.OUT];
+                        rule.alarmMORE = b[(int)EQUATIONS.MORE];
+                        rule.newAlarm = false;
+                        alarmFormats.Add(rule);
+                    }
+                    break;
+                case "v":
+                    eventCount = 0;
+                    for (int i = 0; i < int.Parse(value.Substring(0, 3)); i++)
+                    {
+                        byte[] b = hexBytes(value.Substring(3 + i * 4, 4));
+                        addEvent(b[0], b[1]);
+                    }
+                    break;
+                case "s":
+                    value.Split('|').CopyTo(userStrings, 0);
+                    break;
+                case "u":
+                    value.Split('|').CopyTo(userVariables, 0);
+                    break;
+                case "t":
+                    uint bits = uint.Parse(value, NumberStyles.HexNumber);
+                    for (int i = 0; i < userTriggers.Length; i++)
+                        userTriggers[i] = (bits & (1u << i)) != 0;
+                    break;
+                default:
+                    throw new ArgumentException("Unknown setting " + code);
+            }
+        }
+
+        private static byte[] hexBytes(string hex)
+        {
+            byte[] b = new byte[hex.Length / 2];
+            for (int i = 0; i < b.Length; i++)
+                b[i] = byte.Parse(hex.Substring(i * 2, 2), NumberStyles.HexNumber);
+            return b;
+        }
+
+        /// <summary>
+        /// Reads one setting from the unit into this setup; false when the unit does not answer.
+        /// </summary>
+        public bool read(leoComms comms, string code)
+        {
+            string reply = "";
+            if (!comms.sendCommand("@" + code, " OK ", 5000, ref reply))
+                return false;
+            setValue(code, comms.parseResult(reply));
+            return true;
+        }
+
+        /// <summary>
+        /// Stores one setting of this setup in the unit.
+        /// </summary>
+        public bool write(leoComms comms, string code)
+        {
+            string reply = "";
+            return comms.sendCommand("@" + code + getValue(code), "OK", 5000, ref reply);
+        }
+
+        public bool readSetup(leoComms comms)
+        {
+            foreach (string code in setupCodes)
+                if (!read(comms, code))
+                    return false;
+            return true;
+        }
+
+        public bool writeSetup(leoComms comms)
+        {
+            foreach (string code in setupCodes)
+                if (!write(comms, code))
+                    return false;
+            return true;
+        }
     }
 }
