@@ -17,7 +17,17 @@ namespace EvriTec
         /// </summary>
         public static readonly string[] setupCodes = { "e", "v", "s", "u", "t" };
 
+        /// <summary>
+        /// Every setting of the unit that a backup holds.
+        /// </summary>
+        public static readonly string[] allCodes = { "71", "72", "73", "74", "75", "76", "e", "v", "s", "u", "t" };
+
         public bool tracking = false;
+        public bool bluetooth = false;
+        public bool phoneLine = false;
+        public string hotline = "";
+        public int aliveTime = 10;
+        public bool wakeOnIgnition = false;
         public string[] userStrings = new string[(int)ALARM_GLOBALS.STRCONSTS];
         public bool[] userTriggers = new bool[32];
         public string[] userVariables = new string[8];
@@ -25,6 +35,7 @@ namespace EvriTec
         public int eventCount = 0;
         public long[] constants = new long[(int)ALARM_GLOBALS.CONST];
         public List<alarmFormat> alarmFormats = new List<alarmFormat>();
+        private List<string> loaded = new List<string>();
 
         public alarm()
         {
@@ -51,6 +62,16 @@ namespace EvriTec
             {
                 case "71":
                     return tracking ? "y" : "n";
+                case "72":
+                    return bluetooth ? "y" : "n";
+                case "73":
+                    return phoneLine ? "y" : "n";
+                case "74":
+                    return hotline;
+                case "75":
+                    return aliveTime.ToString();
+                case "76":
+                    return wakeOnIgnition ? "y" : "n";
                 case "e":
                     string rules = alarmFormats.Count.ToString("000");
                     foreach (alarmFormat rule in alarmFormats)
@@ -81,6 +102,21 @@ namespace EvriTec
             {
                 case "71":
                     tracking = value == "y";
+                    break;
+                case "72":
+                    bluetooth = value == "y";
+                    break;
+                case "73":
+                    phoneLine = value == "y";
+                    break;
+                case "74":
+                    hotline = value;
+                    break;
+                case "75":
+                    aliveTime = int.Parse(value);
+                    break;
+                case "76":
+                    wakeOnIgnition = value == "y";
                     break;
                 case "e":
                     alarmFormats.Clear();
@@ -141,7 +177,58 @@ namespace EvriTec
             if (!comms.sendCommand("@" + code, " OK ", 5000, ref reply))
                 return false;
             setValue(code, comms.parseResult(reply));
+            if (!loaded.Contains(code))
+                loaded.Add(code);
             return true;
+        }
+
+        /// <summary>
+        /// Reads the settings that this setup does not hold yet, connecting for them; a screen
+        /// opened again on the same connection shows the values held here.
+        /// </summary>
+        public bool load(leoComms comms, params string[] codes)
+        {
+            bool ok = true;
+            foreach (string code in codes)
+            {
+                if (loaded.Contains(code))
+                    continue;
+                if (!comms.connect())
+                    return false;
+                try
+                {
+                    foreach (string missing in codes)
+                        ok = ok && (loaded.Contains(missing) || read(comms, missing));
+                }
+                catch (leoExceptions)
+                {
+                    ok = false;
+                }
+                comms.disconnect();
+                break;
+            }
+            return ok;
+        }
+
+        /// <summary>
+        /// Connects and stores the given settings of this setup in the unit.
+        /// </summary>
+        public bool save(leoComms comms, params string[] codes)
+        {
+            if (!comms.connect())
+                return false;
+            bool ok = true;
+            try
+            {
+                foreach (string code in codes)
+                    ok = ok && write(comms, code);
+            }
+            catch (leoExceptions)
+            {
+                ok = false;
+            }
+            comms.disconnect();
+            return ok;
         }
 
         /// <summary>

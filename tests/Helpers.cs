@@ -35,6 +35,25 @@ namespace EvriTec.Tests
             get { return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(UnitStandIn).Assembly.Location), "../../..")); }
         }
 
+        /// <summary>
+        /// Sends lines to the unit over one connection and returns the last answer.
+        /// </summary>
+        public static string Send(params string[] lines)
+        {
+            leoComms comms = new leoComms();
+            comms.connect();
+            string reply = "";
+            foreach (string line in lines)
+                comms.sendCommand(line, "OK", 3000, ref reply);
+            comms.disconnect();
+            return reply;
+        }
+
+        public static string Setting(string code)
+        {
+            return new leoComms().parseResult(Send("@" + code));
+        }
+
         public void Dispose()
         {
             Process.Start("kill", "-TERM " + process.Id).WaitForExit();
@@ -63,14 +82,15 @@ namespace EvriTec.Tests
         }
 
         /// <summary>
-        /// Hands each modal window that opens from now on, newest first, to answer on the UI
+        /// Hands each modal window that opens from now on (until the next call), newest first, to answer on the UI
         /// thread until it returns true. The answer runs outside the timer's tick, so that a
         /// dialog it opens in turn is answered too. Returns the texts of the message boxes seen.
         /// </summary>
         public static System.Collections.Generic.List<string> Answer(Func<Form, bool> answer)
         {
             System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
-            Timer timer = new Timer();
+            if (answering != null) answering.Stop();
+            Timer timer = answering = new Timer();
             bool pending = false;
             timer.Interval = 200;
             timer.Tick += delegate
@@ -93,6 +113,8 @@ namespace EvriTec.Tests
             timer.Start();
             return seen;
         }
+
+        static Timer answering;
 
         static string MessageText(Form box)
         {

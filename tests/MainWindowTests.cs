@@ -27,16 +27,6 @@ namespace EvriTec.Tests
             return Ui.Field<Label>(window, name).Text;
         }
 
-        static string Setting(string code)
-        {
-            leoComms comms = new leoComms();
-            comms.connect();
-            string reply = "";
-            comms.sendCommand("@" + code, " OK ", 3000, ref reply);
-            comms.disconnect();
-            return comms.parseResult(reply);
-        }
-
         [Test]
         public void ConnectFillsTheStatusPanelAndDisconnectClearsIt()
         {
@@ -65,15 +55,11 @@ namespace EvriTec.Tests
             using (new UnitStandIn())
             {
                 Ui.Click(window, "btnConnect");
-                leoComms comms = new leoComms();
-                comms.connect();
-                string reply = "";
-                comms.sendCommand("@71y", "OK", 3000, ref reply);
-                comms.disconnect();
+                UnitStandIn.Send("@71y");
                 Ui.Click(window, "btnRefresh");
                 Assert.IsTrue(Ui.Field<Button>(window, "btnDeactivate").Visible);
                 Ui.Click(window, "btnDeactivate");
-                Assert.AreEqual("n", Setting("71"));
+                Assert.AreEqual("n", UnitStandIn.Setting("71"));
                 Assert.IsTrue(Ui.Field<Label>(window, "lbltrackingOff").Visible);
             }
         }
