@@ -38,14 +38,14 @@ class Unit:
 
     def answer(self, line):
         """Returns the unit's answer to one line, '' for none."""
+        if self.state == 'loader':
+            if line == 'G 0 A':
+                self.state = 'idle'
+            return ''
         if line in ('', '0'):
             return ''
         if line == '*':
             self.state = 'idle'
-            return ''
-        if self.state == 'loader':
-            if line == 'G 0 A':
-                self.state = 'idle'
             return ''
         if self.state == 'idle':
             if line == 'at@m':
