@@ -98,7 +98,6 @@ namespace EvriTec
             // 
             // btnFirst
             // 
-            this.btnFirst.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnFirst.Location = new System.Drawing.Point(304, 172);
             this.btnFirst.Name = "btnFirst";
             this.btnFirst.Size = new System.Drawing.Size(75, 23);
@@ -107,7 +106,6 @@ namespace EvriTec
             // 
             // btnSecond
             // 
-            this.btnSecond.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnSecond.Location = new System.Drawing.Point(385, 172);
             this.btnSecond.Name = "btnSecond";
             this.btnSecond.Size = new System.Drawing.Size(75, 23);

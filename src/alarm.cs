@@ -188,25 +188,22 @@ namespace EvriTec
         /// </summary>
         public bool load(leoComms comms, params string[] codes)
         {
+            List<string> missing = new List<string>(codes).FindAll(delegate(string code) { return !loaded.Contains(code); });
+            if (missing.Count == 0)
+                return true;
+            if (!comms.connect())
+                return false;
             bool ok = true;
-            foreach (string code in codes)
+            try
             {
-                if (loaded.Contains(code))
-                    continue;
-                if (!comms.connect())
-                    return false;
-                try
-                {
-                    foreach (string missing in codes)
-                        ok = ok && (loaded.Contains(missing) || read(comms, missing));
-                }
-                catch (leoExceptions)
-                {
-                    ok = false;
-                }
-                comms.disconnect();
-                break;
+                foreach (string code in missing)
+                    ok = ok && read(comms, code);
             }
+            catch (leoExceptions)
+            {
+                ok = false;
+            }
+            comms.disconnect();
             return ok;
         }
 

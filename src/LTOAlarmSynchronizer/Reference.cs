@@ -14,10 +14,7 @@ namespace EvriTec.LTOAlarmSynchronizer
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.4927")]
     public delegate void syncDalraRoDeviceConfigCompletedEventHandler(object sender, syncDalraRoDeviceConfigCompletedEventArgs e);
-}
 
-namespace EvriTec.LTOAlarmSynchronizer
-{
     public class sync3gTRAKDeviceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
     {
         internal sync3gTRAKDeviceCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
