@@ -88,21 +88,13 @@ namespace EvriTec
         private void btnSend_Click(object sender, EventArgs e)
         {
             alarms.tracking = chkTracking.Checked;
-            try
+            if (!alarms.save(serialComms, "71", "e", "v", "s", "u", "t"))
             {
-                if (serialComms.connect() && alarms.write(serialComms, "71") && alarms.writeSetup(serialComms))
-                {
-                    serialComms.disconnect();
-                    DialogResult = DialogResult.OK;
-                    Close();
-                    return;
-                }
+                MessageBox.Show("Communication Error", "ERROR");
+                return;
             }
-            catch
-            {
-            }
-            serialComms.disconnect();
-            MessageBox.Show("Communication Error", "ERROR");
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

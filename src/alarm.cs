@@ -13,7 +13,7 @@ namespace EvriTec
     public class alarm
     {
         /// <summary>
-        /// The codes of the setup that the event wizard reads and sends.
+        /// The codes of the setup that the event wizard reads.
         /// </summary>
         public static readonly string[] setupCodes = { "e", "v", "s", "u", "t" };
 
@@ -244,13 +244,6 @@ namespace EvriTec
                     return false;
             return true;
         }
-
-        public bool writeSetup(leoComms comms)
-        {
-            foreach (string code in setupCodes)
-                if (!write(comms, code))
-                    return false;
-            return true;
-        }
     }
 }
+

@@ -71,10 +71,7 @@ namespace EvriTec.Tests
                 setup.tracking = true;
                 setup.addEvent((byte)EVENT_CATEGORY.BUTTON, 0);
                 setup.alarmFormats.Add(new alarmFormat());
-                comms.connect();
-                setup.write(comms, "71");
-                setup.writeSetup(comms);
-                comms.disconnect();
+                setup.save(comms, "71", "e", "v", "s", "u", "t");
 
                 Main_New window = new Main_New();
                 window.Show();
