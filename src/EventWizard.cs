@@ -66,7 +66,11 @@ namespace EvriTec
                 return;
             equation.rule.alarmIDXA = alarms.addEvent(equation.eventA.EventPTA, equation.eventA.EventPTB);
             if (equation.eventB != null)
+            {
                 equation.rule.alarmIDXB = alarms.addEvent(equation.eventB.EventPTA, equation.eventB.EventPTB);
+                if (equation.eventB.EventPTA == (byte)EVENT_CATEGORY.CONST)
+                    alarms.constants[equation.eventB.EventPTB] = equation.constantB;
+            }
             alarms.alarmFormats.Add(equation.rule);
             showRules();
         }
@@ -88,7 +92,7 @@ namespace EvriTec
         private void btnSend_Click(object sender, EventArgs e)
         {
             alarms.tracking = chkTracking.Checked;
-            if (!alarms.save(serialComms, "71", "e", "v", "s", "u", "t"))
+            if (!alarms.save(serialComms, "71", "e", "v", "k", "s", "u", "t"))
             {
                 MessageBox.Show("Communication Error", "ERROR");
                 return;

@@ -15,12 +15,12 @@ namespace EvriTec
         /// <summary>
         /// The codes of the setup that the event wizard reads.
         /// </summary>
-        public static readonly string[] setupCodes = { "e", "v", "s", "u", "t" };
+        public static readonly string[] setupCodes = { "e", "v", "k", "s", "u", "t" };
 
         /// <summary>
         /// Every setting of the unit that a backup holds.
         /// </summary>
-        public static readonly string[] allCodes = { "71", "72", "73", "74", "75", "76", "e", "v", "s", "u", "t" };
+        public static readonly string[] allCodes = { "71", "72", "73", "74", "75", "76", "e", "v", "s", "u", "t", "k" };
 
         public bool tracking = false;
         public bool bluetooth = false;
@@ -82,6 +82,14 @@ namespace EvriTec
                     for (int i = 0; i < eventCount; i++)
                         rows += events[i, 0].ToString("X2") + events[i, 1].ToString("X2");
                     return rows;
+                case "k":
+                    int used = constants.Length;
+                    while (used > 0 && constants[used - 1] == 0)
+                        used--;
+                    string values = used.ToString("000");
+                    for (int i = 0; i < used; i++)
+                        values += "|" + constants[i];
+                    return values;
                 case "s":
                     return string.Join("|", userStrings);
                 case "u":
@@ -143,6 +151,12 @@ namespace EvriTec
                         byte[] b = hexBytes(value.Substring(3 + i * 4, 4));
                         addEvent(b[0], b[1]);
                     }
+                    break;
+                case "k":
+                    string[] parts = value.Split('|');
+                    Array.Clear(constants, 0, constants.Length);
+                    for (int i = 0; i < int.Parse(parts[0]); i++)
+                        constants[i] = long.Parse(parts[i + 1]);
                     break;
                 case "s":
                     value.Split('|').CopyTo(userStrings, 0);

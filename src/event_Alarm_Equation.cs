@@ -7,28 +7,35 @@ namespace EvriTec
     /// The event editor: one rule "IF event A operator event B THEN actions". Its combo boxes list
     /// the unit's events, category first (EventPTA), then the item within it (EventPTB);
     /// alarmFormat uses the same lists to name the events of a rule. After OK, eventA, eventB and
-    /// rule hold what was chosen.
+    /// rule hold what was chosen, and constantB the value of event B when it is a constant.
     /// </summary>
     public class event_Alarm_Equation : Form
     {
         private System.ComponentModel.IContainer components = null;
         private Label lblEventA;
+        private ComboBox cmbModA;
         private ComboBox cmbEventA;
         private ComboBox cmbItemA;
         private Label lblOperator;
         private ComboBox cmbOperator;
         private Label lblEventB;
+        private ComboBox cmbModB;
         private ComboBox cmbEventB;
         private ComboBox cmbItemB;
-        private CheckBox chkMessage;
-        private NumericUpDown numMessage;
-        private CheckBox chkLog;
+        private NumericUpDown numConstant;
+        private Label lblActions;
+        private CheckedListBox lstActions;
+        private CheckedListBox lstOutputs;
+        private CheckBox chkOutOn;
+        private Label lblMore;
+        private NumericUpDown numMore;
         private Button btnOK;
         private Button btnCancel;
 
         public eventComboboxItem eventA;
         public eventComboboxItem eventB;
         public alarmFormat rule = new alarmFormat();
+        public long constantB;
 
         public event_Alarm_Equation()
         {
@@ -38,6 +45,22 @@ namespace EvriTec
             foreach (OPERATORS op in Enum.GetValues(typeof(OPERATORS)))
                 cmbOperator.Items.Add(op);
             cmbOperator.SelectedItem = OPERATORS.TRUE;
+            // ACT would make the index name another rule, which this editor does not offer.
+            foreach (MODIFIERS modifier in Enum.GetValues(typeof(MODIFIERS)))
+                if (modifier != MODIFIERS.ACT)
+                {
+                    cmbModA.Items.Add(modifier);
+                    cmbModB.Items.Add(modifier);
+                }
+            cmbModA.SelectedItem = MODIFIERS.NONE;
+            cmbModB.SelectedItem = MODIFIERS.NONE;
+            // EXT and MENU need alarmEXT, which the unit is not sent.
+            foreach (ALARM_ACTION action in Enum.GetValues(typeof(ALARM_ACTION)))
+                if (action != ALARM_ACTION.NONE && action != ALARM_ACTION.EXT && action != ALARM_ACTION.MENU)
+                    lstActions.Items.Add(action);
+            foreach (ALARM_OUTPUT output in Enum.GetValues(typeof(ALARM_OUTPUT)))
+                if (output != ALARM_OUTPUT.NONE && output != ALARM_OUTPUT.OUTON)
+                    lstOutputs.Items.Add(output);
             cmbEventA.SelectedIndex = 0;
             cmbEventB.SelectedIndex = 0;
         }
@@ -101,6 +124,7 @@ namespace EvriTec
         {
             setupSecondaryEventCombobox(cmbItemB, ((eventComboboxItem)cmbEventB.SelectedItem).EventPTA);
             cmbItemB.SelectedIndex = 0;
+            numConstant.Visible = ((eventComboboxItem)cmbEventB.SelectedItem).EventPTA == (byte)EVENT_CATEGORY.CONST;
         }
 
         /// <summary>
@@ -109,23 +133,30 @@ namespace EvriTec
         private void cmbOperator_SelectedIndexChanged(object sender, EventArgs e)
         {
             bool twoEvents = (OPERATORS)cmbOperator.SelectedItem != OPERATORS.TRUE;
+            cmbModB.Enabled = twoEvents;
             cmbEventB.Enabled = twoEvents;
             cmbItemB.Enabled = twoEvents;
+            numConstant.Enabled = twoEvents;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
             eventA = (eventComboboxItem)cmbItemA.SelectedItem;
+            rule.alarmMODA = (byte)(MODIFIERS)cmbModA.SelectedItem;
             rule.alarmOP = (byte)(OPERATORS)cmbOperator.SelectedItem;
             if (rule.alarmOP != (byte)OPERATORS.TRUE)
-                eventB = (eventComboboxItem)cmbItemB.SelectedItem;
-            if (chkMessage.Checked)
             {
-                rule.alarmACT |= (byte)ALARM_ACTION.MSG;
-                rule.alarmMORE = (byte)numMessage.Value;
+                eventB = (eventComboboxItem)cmbItemB.SelectedItem;
+                rule.alarmMODB = (byte)(MODIFIERS)cmbModB.SelectedItem;
+                constantB = (long)numConstant.Value;
             }
-            if (chkLog.Checked)
-                rule.alarmACT |= (byte)ALARM_ACTION.LOG;
+            foreach (ALARM_ACTION action in lstActions.CheckedItems)
+                rule.alarmACT |= (byte)action;
+            foreach (ALARM_OUTPUT output in lstOutputs.CheckedItems)
+                rule.alarmOUT |= (byte)output;
+            if (chkOutOn.Checked)
+                rule.alarmOUT |= (byte)ALARM_OUTPUT.OUTON;
+            rule.alarmMORE = (byte)numMore.Value;
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -148,19 +179,26 @@ namespace EvriTec
         private void InitializeComponent()
         {
             this.lblEventA = new System.Windows.Forms.Label();
+            this.cmbModA = new System.Windows.Forms.ComboBox();
             this.cmbEventA = new System.Windows.Forms.ComboBox();
             this.cmbItemA = new System.Windows.Forms.ComboBox();
             this.lblOperator = new System.Windows.Forms.Label();
             this.cmbOperator = new System.Windows.Forms.ComboBox();
             this.lblEventB = new System.Windows.Forms.Label();
+            this.cmbModB = new System.Windows.Forms.ComboBox();
             this.cmbEventB = new System.Windows.Forms.ComboBox();
             this.cmbItemB = new System.Windows.Forms.ComboBox();
-            this.chkMessage = new System.Windows.Forms.CheckBox();
-            this.numMessage = new System.Windows.Forms.NumericUpDown();
-            this.chkLog = new System.Windows.Forms.CheckBox();
+            this.numConstant = new System.Windows.Forms.NumericUpDown();
+            this.lblActions = new System.Windows.Forms.Label();
+            this.lstActions = new System.Windows.Forms.CheckedListBox();
+            this.lstOutputs = new System.Windows.Forms.CheckedListBox();
+            this.chkOutOn = new System.Windows.Forms.CheckBox();
+            this.lblMore = new System.Windows.Forms.Label();
+            this.numMore = new System.Windows.Forms.NumericUpDown();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.numMessage)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numConstant)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numMore)).BeginInit();
             this.SuspendLayout();
             // 
             // lblEventA
@@ -172,22 +210,30 @@ namespace EvriTec
             this.lblEventA.TabIndex = 0;
             this.lblEventA.Text = "IF";
             // 
+            // cmbModA
+            // 
+            this.cmbModA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbModA.Location = new System.Drawing.Point(80, 12);
+            this.cmbModA.Name = "cmbModA";
+            this.cmbModA.Size = new System.Drawing.Size(80, 21);
+            this.cmbModA.TabIndex = 1;
+            // 
             // cmbEventA
             // 
             this.cmbEventA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbEventA.Location = new System.Drawing.Point(80, 12);
+            this.cmbEventA.Location = new System.Drawing.Point(166, 12);
             this.cmbEventA.Name = "cmbEventA";
             this.cmbEventA.Size = new System.Drawing.Size(120, 21);
-            this.cmbEventA.TabIndex = 1;
+            this.cmbEventA.TabIndex = 2;
             this.cmbEventA.SelectedIndexChanged += new System.EventHandler(this.cmbEventA_SelectedIndexChanged);
             // 
             // cmbItemA
             // 
             this.cmbItemA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbItemA.Location = new System.Drawing.Point(206, 12);
+            this.cmbItemA.Location = new System.Drawing.Point(292, 12);
             this.cmbItemA.Name = "cmbItemA";
             this.cmbItemA.Size = new System.Drawing.Size(150, 21);
-            this.cmbItemA.TabIndex = 2;
+            this.cmbItemA.TabIndex = 3;
             // 
             // lblOperator
             // 
@@ -195,7 +241,7 @@ namespace EvriTec
             this.lblOperator.Location = new System.Drawing.Point(12, 42);
             this.lblOperator.Name = "lblOperator";
             this.lblOperator.Size = new System.Drawing.Size(48, 13);
-            this.lblOperator.TabIndex = 3;
+            this.lblOperator.TabIndex = 4;
             this.lblOperator.Text = "Operator";
             // 
             // cmbOperator
@@ -204,7 +250,7 @@ namespace EvriTec
             this.cmbOperator.Location = new System.Drawing.Point(80, 39);
             this.cmbOperator.Name = "cmbOperator";
             this.cmbOperator.Size = new System.Drawing.Size(120, 21);
-            this.cmbOperator.TabIndex = 4;
+            this.cmbOperator.TabIndex = 5;
             this.cmbOperator.SelectedIndexChanged += new System.EventHandler(this.cmbOperator_SelectedIndexChanged);
             // 
             // lblEventB
@@ -213,71 +259,113 @@ namespace EvriTec
             this.lblEventB.Location = new System.Drawing.Point(12, 69);
             this.lblEventB.Name = "lblEventB";
             this.lblEventB.Size = new System.Drawing.Size(45, 13);
-            this.lblEventB.TabIndex = 5;
+            this.lblEventB.TabIndex = 6;
             this.lblEventB.Text = "Event B";
+            // 
+            // cmbModB
+            // 
+            this.cmbModB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbModB.Location = new System.Drawing.Point(80, 66);
+            this.cmbModB.Name = "cmbModB";
+            this.cmbModB.Size = new System.Drawing.Size(80, 21);
+            this.cmbModB.TabIndex = 7;
             // 
             // cmbEventB
             // 
             this.cmbEventB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbEventB.Location = new System.Drawing.Point(80, 66);
+            this.cmbEventB.Location = new System.Drawing.Point(166, 66);
             this.cmbEventB.Name = "cmbEventB";
             this.cmbEventB.Size = new System.Drawing.Size(120, 21);
-            this.cmbEventB.TabIndex = 6;
+            this.cmbEventB.TabIndex = 8;
             this.cmbEventB.SelectedIndexChanged += new System.EventHandler(this.cmbEventB_SelectedIndexChanged);
             // 
             // cmbItemB
             // 
             this.cmbItemB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbItemB.Location = new System.Drawing.Point(206, 66);
+            this.cmbItemB.Location = new System.Drawing.Point(292, 66);
             this.cmbItemB.Name = "cmbItemB";
             this.cmbItemB.Size = new System.Drawing.Size(150, 21);
-            this.cmbItemB.TabIndex = 7;
+            this.cmbItemB.TabIndex = 9;
             // 
-            // chkMessage
+            // numConstant
             // 
-            this.chkMessage.AutoSize = true;
-            this.chkMessage.Location = new System.Drawing.Point(15, 100);
-            this.chkMessage.Name = "chkMessage";
-            this.chkMessage.Size = new System.Drawing.Size(140, 17);
-            this.chkMessage.TabIndex = 8;
-            this.chkMessage.Text = "THEN send message";
-            this.chkMessage.UseVisualStyleBackColor = true;
+            this.numConstant.Location = new System.Drawing.Point(448, 67);
+            this.numConstant.Maximum = new decimal(new int[] { 2147483647, 0, 0, 0 });
+            this.numConstant.Minimum = new decimal(new int[] { -2147483648, 0, 0, -2147483648 });
+            this.numConstant.Name = "numConstant";
+            this.numConstant.Size = new System.Drawing.Size(90, 20);
+            this.numConstant.TabIndex = 10;
+            this.numConstant.Visible = false;
             // 
-            // numMessage
+            // lblActions
             // 
-            this.numMessage.Location = new System.Drawing.Point(206, 99);
-            this.numMessage.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
-            this.numMessage.Name = "numMessage";
-            this.numMessage.Size = new System.Drawing.Size(60, 20);
-            this.numMessage.TabIndex = 9;
-            this.numMessage.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this.lblActions.AutoSize = true;
+            this.lblActions.Location = new System.Drawing.Point(12, 100);
+            this.lblActions.Name = "lblActions";
+            this.lblActions.Size = new System.Drawing.Size(37, 13);
+            this.lblActions.TabIndex = 11;
+            this.lblActions.Text = "THEN";
             // 
-            // chkLog
+            // lstActions
             // 
-            this.chkLog.AutoSize = true;
-            this.chkLog.Location = new System.Drawing.Point(15, 126);
-            this.chkLog.Name = "chkLog";
-            this.chkLog.Size = new System.Drawing.Size(44, 17);
-            this.chkLog.TabIndex = 10;
-            this.chkLog.Text = "Log";
-            this.chkLog.UseVisualStyleBackColor = true;
+            this.lstActions.CheckOnClick = true;
+            this.lstActions.Location = new System.Drawing.Point(80, 97);
+            this.lstActions.Name = "lstActions";
+            this.lstActions.Size = new System.Drawing.Size(120, 94);
+            this.lstActions.TabIndex = 12;
+            // 
+            // lstOutputs
+            // 
+            this.lstOutputs.CheckOnClick = true;
+            this.lstOutputs.Location = new System.Drawing.Point(206, 97);
+            this.lstOutputs.Name = "lstOutputs";
+            this.lstOutputs.Size = new System.Drawing.Size(120, 94);
+            this.lstOutputs.TabIndex = 13;
+            // 
+            // chkOutOn
+            // 
+            this.chkOutOn.AutoSize = true;
+            this.chkOutOn.Location = new System.Drawing.Point(332, 97);
+            this.chkOutOn.Name = "chkOutOn";
+            this.chkOutOn.Size = new System.Drawing.Size(75, 17);
+            this.chkOutOn.TabIndex = 14;
+            this.chkOutOn.Text = "On / High";
+            this.chkOutOn.UseVisualStyleBackColor = true;
+            // 
+            // lblMore
+            // 
+            this.lblMore.AutoSize = true;
+            this.lblMore.Location = new System.Drawing.Point(332, 126);
+            this.lblMore.Name = "lblMore";
+            this.lblMore.Size = new System.Drawing.Size(44, 13);
+            this.lblMore.TabIndex = 15;
+            this.lblMore.Text = "Number";
+            // 
+            // numMore
+            // 
+            this.numMore.Location = new System.Drawing.Point(390, 124);
+            this.numMore.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+            this.numMore.Name = "numMore";
+            this.numMore.Size = new System.Drawing.Size(60, 20);
+            this.numMore.TabIndex = 16;
+            this.numMore.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(200, 156);
+            this.btnOK.Location = new System.Drawing.Point(382, 200);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
-            this.btnOK.TabIndex = 11;
+            this.btnOK.TabIndex = 17;
             this.btnOK.Text = "OK";
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(281, 156);
+            this.btnCancel.Location = new System.Drawing.Point(463, 200);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
-            this.btnCancel.TabIndex = 12;
+            this.btnCancel.TabIndex = 18;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
@@ -288,18 +376,24 @@ namespace EvriTec
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(368, 191);
+            this.ClientSize = new System.Drawing.Size(550, 235);
             this.Controls.Add(this.lblEventA);
+            this.Controls.Add(this.cmbModA);
             this.Controls.Add(this.cmbEventA);
             this.Controls.Add(this.cmbItemA);
             this.Controls.Add(this.lblOperator);
             this.Controls.Add(this.cmbOperator);
             this.Controls.Add(this.lblEventB);
+            this.Controls.Add(this.cmbModB);
             this.Controls.Add(this.cmbEventB);
             this.Controls.Add(this.cmbItemB);
-            this.Controls.Add(this.chkMessage);
-            this.Controls.Add(this.numMessage);
-            this.Controls.Add(this.chkLog);
+            this.Controls.Add(this.numConstant);
+            this.Controls.Add(this.lblActions);
+            this.Controls.Add(this.lstActions);
+            this.Controls.Add(this.lstOutputs);
+            this.Controls.Add(this.chkOutOn);
+            this.Controls.Add(this.lblMore);
+            this.Controls.Add(this.numMore);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -308,7 +402,8 @@ namespace EvriTec
             this.Name = "event_Alarm_Equation";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Event";
-            ((System.ComponentModel.ISupportInitialize)(this.numMessage)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numConstant)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numMore)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

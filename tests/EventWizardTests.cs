@@ -19,6 +19,24 @@ namespace EvriTec.Tests
             return wizard;
         }
 
+        /// <summary>
+        /// Selects, or in a list of tick boxes ticks, the entry that shows the given text.
+        /// </summary>
+        static void Pick(Form form, string list, string text)
+        {
+            ListControl box = Ui.Field<ListControl>(form, list);
+            System.Collections.IList items = box is ComboBox ? (System.Collections.IList)((ComboBox)box).Items : ((ListBox)box).Items;
+            int index = -1;
+            for (int i = 0; i < items.Count; i++)
+                if (items[i].ToString() == text)
+                    index = i;
+            Assert.AreNotEqual(-1, index, text + " is not in " + list);
+            if (box is CheckedListBox)
+                ((CheckedListBox)box).SetItemChecked(index, true);
+            else
+                box.SelectedIndex = index;
+        }
+
         [Test]
         public void SentRulesUserDataAndTrackingReadBackFromTheUnit()
         {
@@ -29,10 +47,18 @@ namespace EvriTec.Tests
                 Ui.Answer(delegate(Form form)
                 {
                     if (!(form is event_Alarm_Equation)) return false;
-                    ComboBox category = Ui.Field<ComboBox>(form, "cmbEventA");
-                    foreach (eventComboboxItem item in category.Items)
-                        if (item.Contents == "BUTTON") category.SelectedItem = item;
-                    Ui.Field<CheckBox>(form, "chkMessage").Checked = true;
+                    Pick(form, "cmbEventA", "BATTERY");
+                    Pick(form, "cmbItemA", "VOLTS");
+                    Pick(form, "cmbModA", "RISE");
+                    Pick(form, "cmbOperator", "GREATER");
+                    Pick(form, "cmbEventB", "CONST");
+                    Pick(form, "cmbItemB", "Constant 1");
+                    Ui.Field<NumericUpDown>(form, "numConstant").Value = 12;
+                    Pick(form, "lstActions", "BUZZ");
+                    Pick(form, "lstActions", "LOG");
+                    Pick(form, "lstOutputs", "AUX");
+                    Ui.Field<CheckBox>(form, "chkOutOn").Checked = true;
+                    Ui.Field<NumericUpDown>(form, "numMore").Value = 5;
                     Ui.Click(form, "btnOK");
                     return true;
                 });
@@ -53,7 +79,9 @@ namespace EvriTec.Tests
                 alarm readBack = new alarm();
                 wizard = Open(readBack);
                 Assert.IsTrue(Ui.Field<CheckBox>(wizard, "chkTracking").Checked);
-                Assert.AreEqual("IF [BUTTON][ALERT_PRESS] IS TRUE THEN [Send Message 1]", Ui.Field<ListBox>(wizard, "lstRules").Items[0]);
+                Assert.AreEqual("IF [ON RISE][BATTERY][VOLTS] > [Constant 12] THEN [Sound Buzzer for 5 Second(s)][Set AUX High]", Ui.Field<ListBox>(wizard, "lstRules").Items[0]);
+                Assert.AreEqual("true", readBack.alarmFormats[0].descriptionLog);
+                Assert.AreEqual(12, readBack.constants[0]);
                 Assert.AreEqual("HELLO", readBack.userStrings[0]);
                 Assert.IsTrue(readBack.userTriggers[2]);
                 Assert.IsFalse(readBack.userTriggers[3]);

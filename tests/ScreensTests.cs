@@ -108,7 +108,7 @@ namespace EvriTec.Tests
         {
             using (new UnitStandIn())
             {
-                string[] sets = { "@71y", "@72y", "@73y", "@740800123", "@7545", "@76y", "@e00100000A0061020100", "@v0010400", "@sHELLO|||||||", "@u5|||||||", "@t00000004" };
+                string[] sets = { "@71y", "@72y", "@73y", "@740800123", "@7545", "@76y", "@e00100000A0061020100", "@v0010400", "@sHELLO|||||||", "@u5|||||||", "@t00000004", "@k002|12|-5" };
                 UnitStandIn.Send(sets);
                 string file = Path.GetTempFileName();
                 frmBackup screen = new frmBackup(ref comms, ref potsData);
