@@ -203,22 +203,15 @@ namespace EvriTec
         public bool load(leoComms comms, params string[] codes)
         {
             List<string> missing = new List<string>(codes).FindAll(delegate(string code) { return !loaded.Contains(code); });
-            if (missing.Count == 0)
-                return true;
-            if (!comms.connect())
-                return false;
-            bool ok = true;
-            try
-            {
-                foreach (string code in missing)
-                    ok = ok && read(comms, code);
-            }
-            catch (leoExceptions)
-            {
-                ok = false;
-            }
-            comms.disconnect();
-            return ok;
+            return missing.Count == 0 || readAll(comms, missing.ToArray());
+        }
+
+        /// <summary>
+        /// Connects and reads the given settings of the unit into this setup.
+        /// </summary>
+        public bool readAll(leoComms comms, params string[] codes)
+        {
+            return connected(comms, codes, delegate(string code) { return read(comms, code); });
         }
 
         /// <summary>
@@ -226,13 +219,22 @@ namespace EvriTec
         /// </summary>
         public bool save(leoComms comms, params string[] codes)
         {
+            return connected(comms, codes, delegate(string code) { return write(comms, code); });
+        }
+
+        /// <summary>
+        /// Connects, takes the step for each code until one fails, and disconnects; false when
+        /// the unit does not let it in or does not answer.
+        /// </summary>
+        private static bool connected(leoComms comms, string[] codes, Predicate<string> step)
+        {
             if (!comms.connect())
                 return false;
             bool ok = true;
             try
             {
                 foreach (string code in codes)
-                    ok = ok && write(comms, code);
+                    ok = ok && step(code);
             }
             catch (leoExceptions)
             {

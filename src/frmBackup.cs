@@ -44,18 +44,7 @@ namespace EvriTec
 
         private void backupToFile(string path)
         {
-            bool ok = serialComms.connect();
-            try
-            {
-                foreach (string code in alarm.allCodes)
-                    ok = ok && potsData.read(serialComms, code);
-            }
-            catch (leoExceptions)
-            {
-                ok = false;
-            }
-            serialComms.disconnect();
-            if (!ok)
+            if (!potsData.readAll(serialComms, alarm.allCodes))
             {
                 MessageBox.Show("Communication Error", "ERROR");
                 return;

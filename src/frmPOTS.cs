@@ -37,7 +37,7 @@ namespace EvriTec
         private void btnApply_Click(object sender, EventArgs e)
         {
             string number = txtHotline.Text.Trim();
-            if (number == "" || !System.Text.RegularExpressions.Regex.IsMatch(number, "^[0-9]+$"))
+            if (!System.Text.RegularExpressions.Regex.IsMatch(number, "^[0-9]+$"))
             {
                 MessageBox.Show("The hotline number must be digits only.", "Phone line", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
