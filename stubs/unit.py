@@ -6,7 +6,8 @@ for as long as it runs, over a pseudo-terminal linked as COM<n> in the program's
 opens the port name as a path) and as /dev/ttyUSB<n> (so SerialPort.GetPortNames lists it).
 Mono's SerialPort needs stubs/ptyioctl.so preloaded to open a pseudo-terminal.
 
-    python3 stubs/unit.py [--port 1] [--pin 0000] [--model DALRARO] [--firmware 2.6] [--dir .] [--silent]
+    python3 stubs/unit.py [--port 1] [--pin 0000] [--model DALRARO] [--firmware 2.6] [--serial 10001]
+        [--dir .] [--silent]
 
 --silent opens and links the port but never answers: a port where no unit listens.
 """
