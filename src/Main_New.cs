@@ -397,12 +397,14 @@ namespace EvriTec
         }
 
         /// <summary>
-        /// Skips the tick while another operation holds the link. Otherwise the check runs on a new
-        /// thread so the UI does not block during the serial probe.
+        /// Skips the tick while another operation holds the link. Otherwise it takes the flag here,
+        /// before a click can, and the check runs on a new thread so the UI does not block during
+        /// the serial probe.
         /// </summary>
         private void timConnCheck_Tick(object sender, System.EventArgs e)
         {
             if (busyProcessing) return;
+            busyProcessing = true;
             System.Threading.Thread newThread = new System.Threading.Thread(new System.Threading.ThreadStart(this.ThreadRun));
             newThread.Start();
         }
@@ -653,19 +655,23 @@ namespace EvriTec
         }
 
         /// <summary>
-        /// Not guarded by busyProcessing. It is also called with null arguments from the connect
-        /// path and from isVaidVersion. Defaults are reset and factory defaults offered only when
-        /// the reprogram dialog ends with OK.
+        /// Holds busyProcessing while it runs, so no connection check runs during the upgrade, and
+        /// clears it after only if it was clear before. It is also called with null arguments from
+        /// the connect path and from isVaidVersion. Defaults are reset and factory defaults offered
+        /// only when the reprogram dialog ends with OK.
         /// </summary>
         private void btnUpgradeFirmware_Click(object sender, System.EventArgs e)
         {
+            bool wasBusy = busyProcessing;
+            busyProcessing = true;
             reprogram RP = new reprogram();
             RP.ShowDialog();
-            if (RP.DialogResult != System.Windows.Forms.DialogResult.OK) return;
+            if (RP.DialogResult != System.Windows.Forms.DialogResult.OK) { if (!wasBusy) busyProcessing = false; return; }
             serialComms.resetDefaults();
 
             string message = "It is recommended that you perform factory defaults after firmware upgrade." + System.Environment.NewLine + System.Environment.NewLine + "Do you want to perform factory defaults now?";
             factoryDefault(message);
+            if (!wasBusy) busyProcessing = false;
         }
 
         private void btnTerminal_Click(object sender, System.EventArgs e)
@@ -733,12 +739,12 @@ namespace EvriTec
         }
 
         /// <summary>
-        /// Unlike the other handlers, this wait sleeps without pumping messages, so the window is
-        /// unresponsive until the background check clears the flag.
+        /// The wait pumps messages, so a background check that hands its result to this window
+        /// can finish and clear the flag.
         /// </summary>
         private void btnDeactivate_Click(object sender, System.EventArgs e)
         {
-            while (busyProcessing) System.Threading.Thread.Sleep(100);
+            while (busyProcessing) { System.Threading.Thread.Sleep(100); Application.DoEvents(); }
             busyProcessing = true;
             try
             {
@@ -864,7 +870,7 @@ namespace EvriTec
 
 
         /// <summary>
-        /// Removes the first 't' and parses the rest with the current culture's number format. For
+        /// Removes the first 't' and parses the rest with a dot as the decimal separator. For
         /// example, "2.6t" gives 2.6, which is accepted, while "2.5" prompts for an upgrade and
         /// returns false.
         /// </summary>
@@ -876,7 +882,7 @@ namespace EvriTec
                 int index = strFirmware.IndexOf('t');
                 if (index > -1 && index < strFirmware.Length)
                     strFirmware = strFirmware.Remove(strFirmware.IndexOf('t'), 1);
-                double doubleTemp = Convert.ToDouble(strFirmware.Trim());
+                double doubleTemp = Convert.ToDouble(strFirmware.Trim(), System.Globalization.CultureInfo.InvariantCulture);
                 if (doubleTemp < 2.6)
                 {
                     if (System.Windows.Forms.MessageBox.Show

@@ -62,17 +62,51 @@ namespace EvriTec.Tests
                 Assert.AreEqual("n", UnitStandIn.Setting("71"));
                 Assert.IsTrue(Ui.Field<Label>(window, "lbltrackingOff").Visible);
             }
+            // Turn OFF while a background check finds the unit gone: the check hands its result to
+            // the window, which must take it while it waits. A watchdog ends a hang after 10 s.
+            window.busyProcessing = true;
+            System.Threading.Thread check = new System.Threading.Thread(window.ThreadRun);
+            check.IsBackground = true;
+            check.Start();
+            bool hung = false;
+            System.Threading.Thread watchdog = new System.Threading.Thread(delegate()
+            {
+                if (check.Join(10000)) return;
+                hung = true;
+                window.busyProcessing = false;
+            });
+            watchdog.Start();
+            Ui.Call(window, "btnDeactivate_Click", null, null);
+            watchdog.Join();
+            Assert.IsFalse(hung);
+            Assert.IsFalse(window.connected);
         }
 
         [Test]
         public void ConnectionCheckDropsTheWindowWhenTheUnitGoes()
         {
-            using (new UnitStandIn())
+            UnitStandIn unit = new UnitStandIn();
+            Ui.Click(window, "btnConnect");
+            window.ThreadRun();
+            Assert.IsTrue(window.connected);
+            // The unit goes while the upgrade dialog is open; the 2 s check waits for the upgrade.
+            bool connectedDuringUpgrade = false;
+            System.DateTime gone = System.DateTime.MaxValue;
+            Ui.Answer(delegate(Form form)
             {
-                Ui.Click(window, "btnConnect");
-                window.ThreadRun();
-                Assert.IsTrue(window.connected);
-            }
+                if (!(form is reprogram)) return false;
+                if (gone == System.DateTime.MaxValue)
+                {
+                    unit.Dispose();
+                    gone = System.DateTime.Now;
+                }
+                if (System.DateTime.Now < gone.AddSeconds(3)) return false;
+                connectedDuringUpgrade = window.connected;
+                Ui.Click(form, "btnCancel");
+                return true;
+            });
+            Ui.Click(window, "btnUpgradeFirmware");
+            Assert.IsTrue(connectedDuringUpgrade);
             window.ThreadRun();
             Assert.IsFalse(window.connected);
             Assert.AreEqual("-", Label("modelLBL"));
@@ -87,6 +121,17 @@ namespace EvriTec.Tests
                 Ui.Click(window, "btnConnect");
                 Assert.IsFalse(window.connected);
                 StringAssert.StartsWith("Incompatible firmware version", seen[0]);
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    Ui.Click(window, "btnConnect");
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
+                Assert.IsFalse(window.connected, "a comma culture reads 2.5 as 2.5 too");
             }
         }
 
