@@ -297,7 +297,7 @@ namespace EvriTec
         }
         /// <summary>
         /// Returns the text between the first '(' and the last ')'. For "ok(12)" that is "12". With
-        /// neither bracket, both indexes are -1 and the result is "".
+        /// neither bracket, or no ')' after the '(' as in a cut-off "ok(12", the result is "".
         /// </summary>
         public string parseResult(string unitData)
         {
@@ -305,7 +305,7 @@ namespace EvriTec
             int indexEnd = 0;
             indexStart = unitData.IndexOf('(');
             indexEnd = unitData.LastIndexOf(')');
-            if (!((indexStart - indexEnd) == 0))
+            if (indexEnd > indexStart)
             {
                 return unitData.Substring(indexStart + 1, (indexEnd - indexStart) - 1);
             }
@@ -416,7 +416,7 @@ namespace EvriTec
                 {
                     string s = "";
                     int[] data = new int[10000];
-                    for (int i = 0; i < sp.BytesToRead; i++)
+                    for (int i = 0; sp.IsOpen && i < sp.BytesToRead; i++)
                     {
                         int pointer = sp.ReadByte();
                         data[i] = pointer;
@@ -429,7 +429,7 @@ namespace EvriTec
                             s = s + string.Format("{00:X2}", pointer) + " ";
                         }
                     }
-                    Debug.WriteLine("ERROR inDATA:" + sp.ReadExisting() + "|Was expected:" + cmdResult);
+                    Debug.WriteLine("ERROR inDATA:" + (sp.IsOpen ? sp.ReadExisting() : "") + "|Was expected:" + cmdResult);
                     if (sp.IsOpen)
                     {
                         sp.Close();

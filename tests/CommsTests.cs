@@ -24,6 +24,7 @@ namespace EvriTec.Tests
                 Assert.IsTrue(comms.connect());
                 Assert.Throws<leoExceptions>(delegate { comms.sendCommand("@@9999", "0288", 500, ref reply); });
                 Assert.IsFalse(comms.sendRead("@a", true), "a failed login command does not reconnect");
+                Assert.IsTrue(comms.sendCommand("@a", " OK ", 3000, ref reply), "the closed port is opened again and the command resent");
             }
         }
 
@@ -53,6 +54,7 @@ namespace EvriTec.Tests
             Assert.AreEqual(1, comms.getCommNum("no digits"));
             Assert.AreEqual("12", comms.parseResult("ok(12)"));
             Assert.AreEqual("", comms.parseResult(" OK "));
+            Assert.AreEqual("", comms.parseResult("ok(12"), "a reply cut off before its ')'");
         }
     }
 }
