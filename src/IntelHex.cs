@@ -40,7 +40,7 @@ namespace EvriTec
         }
 
         /// <summary>
-        /// Check hex input for valid intel HEX input
+        /// Check hex input for valid intel HEX input; gives "" for a valid record, else what is wrong
         /// </summary>
         public string parseInput(string hexInput)
         {
@@ -91,9 +91,10 @@ namespace EvriTec
             }
             catch (Exception e)
             {
-                // Every failure, including non-hex digits, ends here; callers never see an
-                // exception.
+                // Every failure, including non-hex digits, ends here; callers get its message
+                // instead of an exception.
                 System.Console.WriteLine("Exception " + e.ToString());
+                return e.Message;
             }
             finally
             {

@@ -74,7 +74,15 @@ namespace EvriTec
             status("Checking the firmware file");
             intelHex hex = new intelHex();
             foreach (string record in File.ReadAllLines(txtFile.Text))
-                hex.parseInput(record.Trim());
+            {
+                string fault = hex.parseInput(record.Trim());
+                if (fault != "")
+                {
+                    status("The firmware file is not valid");
+                    MessageBox.Show("The firmware file is not valid: " + fault, "Firmware Upgrade", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
 
             // A unit already in its loader does not answer the menu; one that does is sent there.
             status("Restarting the unit into its upgrade loader");

@@ -42,8 +42,8 @@ namespace EvriTec.Tests
             {
                 reprogram dialog = new reprogram();
                 dialog.Show();
-                // The dialog looks beside the program, which here is the test runner.
-                Ui.Field<TextBox>(dialog, "txtFile").Text = System.IO.Path.GetFullPath("firmware/DalraRo_2.6.hex");
+                System.IO.File.WriteAllText("bad.hex", ":10000000000102030405060708090A0B0C0D0E0F77\n:00000001FF\n");
+                Ui.Field<TextBox>(dialog, "txtFile").Text = System.IO.Path.GetFullPath("bad.hex");
                 int steps = 0;
                 System.Collections.Generic.List<string> seen = Ui.Answer(delegate(Form form)
                 {
@@ -57,8 +57,13 @@ namespace EvriTec.Tests
                     return false;
                 });
                 Ui.Click(dialog, "btnUpgrade");
+                Assert.AreEqual(0, steps, "a bad checksum stops the upgrade before the unit is touched");
+                StringAssert.Contains("not valid", seen[0]);
+                // The dialog looks beside the program, which here is the test runner.
+                Ui.Field<TextBox>(dialog, "txtFile").Text = System.IO.Path.GetFullPath("firmware/DalraRo_2.6.hex");
+                Ui.Click(dialog, "btnUpgrade");
                 Assert.AreEqual(2, steps, "unplug and replug");
-                StringAssert.Contains("not in upgrade mode", seen[0]);
+                StringAssert.Contains("not in upgrade mode", seen[1]);
                 Assert.AreNotEqual(DialogResult.OK, dialog.DialogResult);
                 leoComms comms = new leoComms();
                 Assert.IsFalse(comms.tryConnect(UnitStandIn.Port.ToString()), "in its loader");
