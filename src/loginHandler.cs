@@ -85,6 +85,7 @@ namespace EvriTec
                 }
                 catch
                 {
+                    return -1;
                 }
                 ProcessStartInfo info = new ProcessStartInfo(fileName);
                 info.RedirectStandardOutput = true;
@@ -106,10 +107,10 @@ namespace EvriTec
                 {
                     string readcommd;
                     readcommd = gets.ReadToEnd();
-                    readcommd.Replace("\r\n", "\n");
-                    readcommd.Trim();
-                    // The split is only on '\n', so lines may still end in '\r'; each line is
-                    // trimmed before it is matched.
+                    readcommd = readcommd.Replace("\r\n", "\n");
+                    readcommd = readcommd.Trim();
+                    // The split is only on '\n', so a line may still end in a lone '\r'; each line
+                    // is trimmed before it is matched.
                     string[] whichline = readcommd.Split(new char[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
 
                     // Success means the second-to-last non-empty output line contains "Device
@@ -249,8 +250,8 @@ namespace EvriTec
                 string filePath = Application.StartupPath;
                 filePath += @"\Beam Universal USB Driver\setup files\Beam USB drivers files\";
 
-                // IntPtr.Size gives the bitness of this process, not of Windows.
-                if (IntPtr.Size == 4)
+                // The installer must match the bitness of Windows, not of this process.
+                if (!Environment.Is64BitOperatingSystem)
                     filePath += "driver 32bit.exe";
                 else
                     filePath += "driver 64bit.exe";
