@@ -10,26 +10,26 @@ namespace EvriTec
         /// </summary>
         public static DialogResult show(string text, string caption, AdvanceMsgBoxButtons buttons, AdvanceMsgBoxImage picture, AdvanceMsgBoxFontSize size)
         {
-            AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, (int)picture, (int)size);
-            return msgBox.ShowDialog();
+            using (AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, (int)picture, (int)size))
+                return msgBox.ShowDialog();
         }
 
         public static DialogResult show(string text, string caption, AdvanceMsgBoxButtons buttons)
         {
             // When no picture or font size is given, the literals 4 and 3 fill them, as in the
             // overloads below.
-            AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, 4, 3);
-            return msgBox.ShowDialog();
+            using (AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, 4, 3))
+                return msgBox.ShowDialog();
         }
         public static DialogResult show(string text, string caption, AdvanceMsgBoxButtons buttons, AdvanceMsgBoxImage picture)
         {
-            AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, (int)picture, 3);
-            return msgBox.ShowDialog();
+            using (AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, (int)picture, 3))
+                return msgBox.ShowDialog();
         }
         public static DialogResult show(string text, string caption, AdvanceMsgBoxButtons buttons, AdvanceMsgBoxFontSize size)
         {
-            AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, 4, (int)size);
-            return msgBox.ShowDialog();
+            using (AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, 4, (int)size))
+                return msgBox.ShowDialog();
         }
     }
 }

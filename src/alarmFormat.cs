@@ -71,6 +71,7 @@ namespace EvriTec
 
                 // The secondary list depends on the category, and every matching entry is
                 // appended.
+                tmpBox.Dispose();
                 tmpBox = new ComboBox();
                 newEvent.setupSecondaryEventCombobox(tmpBox, tmpEvents[tmpIDX, 0]);
                 for (i = 0; i < tmpBox.Items.Count; i++)
@@ -82,6 +83,8 @@ namespace EvriTec
                     }
 
                 }
+                tmpBox.Dispose();
+                newEvent.Dispose();
             }
 
             return description;
