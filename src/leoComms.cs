@@ -484,25 +484,27 @@ namespace EvriTec
             ArrayList ret = new ArrayList();
             try
             {
-                ManagementObjectCollection moc;
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * from Win32_PnPEntity");
-                moc = searcher.Get();
-                string value;
-                foreach (ManagementObject queryObj in moc)
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * from Win32_PnPEntity"))
+                using (ManagementObjectCollection moc = searcher.Get())
                 {
-                    try
+                    string value;
+                    foreach (ManagementObject queryObj in moc)
+                    using (queryObj)
                     {
-                        value = queryObj["Name"].ToString();
-                        if (value.Contains("COM"))
+                        try
                         {
-                            if (value.Contains("Beam"))
-                                ret.Insert(0, value);
-                            else
-                                ret.Add(value);
+                            value = queryObj["Name"].ToString();
+                            if (value.Contains("COM"))
+                            {
+                                if (value.Contains("Beam"))
+                                    ret.Insert(0, value);
+                                else
+                                    ret.Add(value);
+                            }
                         }
-                    }
-                    catch
-                    {
+                        catch
+                        {
+                        }
                     }
                 }
             }

@@ -93,40 +93,40 @@ namespace EvriTec
                 info.WindowStyle = ProcessWindowStyle.Hidden;
                 info.UseShellExecute = false;
 
-                Process getSig = Process.Start(info);
-                StreamReader gets = getSig.StandardOutput;
-
-
-                // Pumps UI messages while FM.EXE runs; its output is read only after it exits.
-                while (!getSig.HasExited)
+                using (Process getSig = Process.Start(info))
+                using (StreamReader gets = getSig.StandardOutput)
                 {
-                    Application.DoEvents();
-                }
-
-                if (getSig.HasExited)
-                {
-                    string readcommd;
-                    readcommd = gets.ReadToEnd();
-                    readcommd = readcommd.Replace("\r\n", "\n");
-                    readcommd = readcommd.Trim();
-                    // The split is only on '\n', so a line may still end in a lone '\r'; each line
-                    // is trimmed before it is matched.
-                    string[] whichline = readcommd.Split(new char[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
-
-                    // Success means the second-to-last non-empty output line contains "Device
-                    // selected" and the last line lacks the invalid-command text. If the output
-                    // has fewer than two lines, the index throws, which ends the whole scan and
-                    // makes isInUpgradeMode return false.
-                    if (whichline[whichline.Length - 2].Trim().Contains("Device selected"))
+                    // Pumps UI messages while FM.EXE runs; its output is read only after it exits.
+                    while (!getSig.HasExited)
                     {
-                        if (!whichline[whichline.Length - 1].Trim().Contains("Signature read failed: invalid command"))
-                        {
-                            // Returns the first port that answers, after a 2 second pause.
-                            waitfor2Sec();
-                            return temp;
-                        }
+                        Application.DoEvents();
                     }
 
+                    if (getSig.HasExited)
+                    {
+                        string readcommd;
+                        readcommd = gets.ReadToEnd();
+                        readcommd = readcommd.Replace("\r\n", "\n");
+                        readcommd = readcommd.Trim();
+                        // The split is only on '\n', so a line may still end in a lone '\r'; each line
+                        // is trimmed before it is matched.
+                        string[] whichline = readcommd.Split(new char[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+
+                        // Success means the second-to-last non-empty output line contains "Device
+                        // selected" and the last line lacks the invalid-command text. If the output
+                        // has fewer than two lines, the index throws, which ends the whole scan and
+                        // makes isInUpgradeMode return false.
+                        if (whichline[whichline.Length - 2].Trim().Contains("Device selected"))
+                        {
+                            if (!whichline[whichline.Length - 1].Trim().Contains("Signature read failed: invalid command"))
+                            {
+                                // Returns the first port that answers, after a 2 second pause.
+                                waitfor2Sec();
+                                return temp;
+                            }
+                        }
+
+                    }
                 }
             }
             return -1;
@@ -153,22 +153,23 @@ namespace EvriTec
                 // the device as absent.
                 using (ManagementClass system32HardwareEnt = wmi = new ManagementClass(new ManagementScope(path), path, new ObjectGetOptions(null, new TimeSpan(0, 0, 0, 2), true)))
                 {
-                    ManagementObjectCollection instances;
-                    instances = wmi.GetInstances();
-
-                    foreach (ManagementObject instance in instances)
+                    using (ManagementObjectCollection instances = wmi.GetInstances())
                     {
-                        try
+                        foreach (ManagementObject instance in instances)
+                        using (instance)
                         {
-                            PropertyDataCollection properties = instance.Properties;
-                            // Contains is case-sensitive here; an instance without a DeviceID
-                            // throws and is skipped.
-                            if (properties["DeviceID"].Value.ToString().Contains(drviceID))
-                                return true;
-                        }
-                        catch
-                        {
+                            try
+                            {
+                                PropertyDataCollection properties = instance.Properties;
+                                // Contains is case-sensitive here; an instance without a DeviceID
+                                // throws and is skipped.
+                                if (properties["DeviceID"].Value.ToString().Contains(drviceID))
+                                    return true;
+                            }
+                            catch
+                            {
 
+                            }
                         }
                     }
                 }
@@ -188,28 +189,32 @@ namespace EvriTec
                 // ControlSet001 is read directly; every value of every subkey under this class key
                 // is compared with the device ID, ignoring case.
                 string softwareLoc = "SYSTEM\\ControlSet001\\Control\\Class\\{4D36E978-E325-11CE-BFC1-08002BE10318}";
-                RegistryKey rootCheck = rootSoftware.OpenSubKey(softwareLoc);
-                if (rootCheck == null)
-                    return false;
-
-                string[] secondRoot = rootCheck.GetSubKeyNames();
-                foreach (string str in secondRoot)
+                using (RegistryKey rootCheck = rootSoftware.OpenSubKey(softwareLoc))
                 {
-                    try
+                    if (rootCheck == null)
+                        return false;
+
+                    string[] secondRoot = rootCheck.GetSubKeyNames();
+                    foreach (string str in secondRoot)
                     {
-                        RegistryKey currentKey = rootSoftware.OpenSubKey(softwareLoc + "\\" + str);
-                        string[] subKeys = currentKey.GetValueNames();
-                        foreach (string subStr in subKeys)
+                        try
                         {
-                            if (currentKey.GetValue(subStr).ToString().ToLower().Contains(drviceID.ToLower()))
-                                return true;
+                            using (RegistryKey currentKey = rootSoftware.OpenSubKey(softwareLoc + "\\" + str))
+                            {
+                                string[] subKeys = currentKey.GetValueNames();
+                                foreach (string subStr in subKeys)
+                                {
+                                    if (currentKey.GetValue(subStr).ToString().ToLower().Contains(drviceID.ToLower()))
+                                        return true;
+                                }
+                            }
                         }
-                    }
-                    catch
-                    {
+                        catch
+                        {
+
+                        }
 
                     }
-
                 }
             }
             catch
@@ -281,29 +286,39 @@ namespace EvriTec
             }
 
 
-            Process process = new Process();
-            process.StartInfo.WorkingDirectory = Application.StartupPath;
-            Environment.CurrentDirectory = Application.StartupPath;
-            process.StartInfo.FileName = path;
-            process.Start();
-            // Blocks until the setup program exits, while keeping the UI responsive.
-            while (!process.HasExited)
-                Application.DoEvents();
+            using (Process process = new Process())
+            {
+                process.StartInfo.WorkingDirectory = Application.StartupPath;
+                Environment.CurrentDirectory = Application.StartupPath;
+                process.StartInfo.FileName = path;
+                process.Start();
+                // Blocks until the setup program exits, while keeping the UI responsive.
+                while (!process.HasExited)
+                    Application.DoEvents();
+            }
         }
 
         public static void findNewHardware()
         {
             Process[] processlist = Process.GetProcesses();
 
-            foreach (Process tempProcess in processlist)
+            try
             {
-                // Only the first matching process is killed on each call.
-                if (tempProcess.MainWindowTitle.Equals("Found New Hardware Wizard") || tempProcess.MainWindowTitle.Equals("Found New Hardware"))
+                foreach (Process tempProcess in processlist)
                 {
-                    tempProcess.Kill();
-                    Thread.Sleep(200);
-                    return;
+                    // Only the first matching process is killed on each call.
+                    if (tempProcess.MainWindowTitle.Equals("Found New Hardware Wizard") || tempProcess.MainWindowTitle.Equals("Found New Hardware"))
+                    {
+                        tempProcess.Kill();
+                        Thread.Sleep(200);
+                        return;
+                    }
                 }
+            }
+            finally
+            {
+                foreach (Process tempProcess in processlist)
+                    tempProcess.Dispose();
             }
             Application.DoEvents();
         }
