@@ -37,10 +37,12 @@ namespace EvriTec
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = "Firmware (*.hex)|*.hex";
-            if (dialog.ShowDialog() == DialogResult.OK)
-                txtFile.Text = dialog.FileName;
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "Firmware (*.hex)|*.hex";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    txtFile.Text = dialog.FileName;
+            }
         }
 
         private void status(string text)
@@ -120,14 +122,16 @@ namespace EvriTec
             info.CreateNoWindow = true;
             info.WindowStyle = ProcessWindowStyle.Hidden;
             info.UseShellExecute = false;
-            Process program = Process.Start(info);
-            while (!program.HasExited)
-                Application.DoEvents();
-            if (program.ExitCode != 0)
+            using (Process program = Process.Start(info))
             {
-                status("Programming failed");
-                MessageBox.Show("The firmware could not be programmed into the unit.", "Firmware Upgrade", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                while (!program.HasExited)
+                    Application.DoEvents();
+                if (program.ExitCode != 0)
+                {
+                    status("Programming failed");
+                    MessageBox.Show("The firmware could not be programmed into the unit.", "Firmware Upgrade", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
             }
 
             serialComms.executeCode();
