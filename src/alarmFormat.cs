@@ -154,7 +154,7 @@ namespace EvriTec
             // alarmMORE is one shared parameter. It is the message number here, and below it is
             // the buzzer seconds, the timer number and the trigger number. Every action in one
             // rule that uses it shows the same value.
-            if ((alarmACT & 2) == 2)
+            if ((alarmACT & (byte)ALARM_ACTION.MSG) == (byte)ALARM_ACTION.MSG)
                 descriptionResult = descriptionResult + "[Send Message "+alarmMORE+"]";
 
             if ((alarmACT & (byte)ALARM_ACTION.EXT) == (byte)ALARM_ACTION.EXT)
@@ -168,19 +168,19 @@ namespace EvriTec
                 }
             }
 
-            if ((alarmACT & 64) == 64)
+            if ((alarmACT & (byte)ALARM_ACTION.BUZZ) == (byte)ALARM_ACTION.BUZZ)
                 descriptionResult = descriptionResult + "[Sound Buzzer for " + alarmMORE + " Second(s)]";
 
             // The timer is shown 1-based, so alarmMORE 0 prints "Reset Timer 1".
-            if ((alarmACT & 128) == 128)
+            if ((alarmACT & (byte)ALARM_ACTION.TRST) == (byte)ALARM_ACTION.TRST)
                 descriptionResult = descriptionResult + "[Reset Timer " + (alarmMORE + 1) + "]";
 
             // Bit 0 of alarmOUT (OUTON) is the single level for every output selected in this
             // byte. A rule cannot set one output high and another low.
-            if ((alarmOUT & 4) == 4)
+            if ((alarmOUT & (byte)ALARM_OUTPUT.TRIGSET) == (byte)ALARM_OUTPUT.TRIGSET)
             {
                 String tmp = "";
-                if ((alarmOUT & 1) == 1)
+                if ((alarmOUT & (byte)ALARM_OUTPUT.OUTON) == (byte)ALARM_OUTPUT.OUTON)
                 {
                     tmp = "ON";
                 }
@@ -191,10 +191,10 @@ namespace EvriTec
                 descriptionResult = descriptionResult + "[Trigger " + (alarmMORE + 1) + " = " + tmp + "]";
 
             }
-            if ((alarmOUT & 2) == 2)
+            if ((alarmOUT & (byte)ALARM_OUTPUT.AUX) == (byte)ALARM_OUTPUT.AUX)
             {
                 String tmp = "";
-                if ((alarmOUT & 1) == 1)
+                if ((alarmOUT & (byte)ALARM_OUTPUT.OUTON) == (byte)ALARM_OUTPUT.OUTON)
                 {
                     tmp = "High";
                 }
@@ -204,10 +204,10 @@ namespace EvriTec
                 }
                 descriptionResult = descriptionResult + "[Set AUX " + tmp + "]";
             }
-            if ((alarmOUT & 16) == 16)
+            if ((alarmOUT & (byte)ALARM_OUTPUT.GP1) == (byte)ALARM_OUTPUT.GP1)
             {
                 String tmp = "";
-                if ((alarmOUT & 1) == 1)
+                if ((alarmOUT & (byte)ALARM_OUTPUT.OUTON) == (byte)ALARM_OUTPUT.OUTON)
                 {
                     tmp = "High";
                 }
@@ -217,10 +217,10 @@ namespace EvriTec
                 }
                 descriptionResult = descriptionResult + "[Set GP Output 1 " + tmp + "]";
             }
-            if ((alarmOUT & 32) == 32)
+            if ((alarmOUT & (byte)ALARM_OUTPUT.GP2) == (byte)ALARM_OUTPUT.GP2)
             {
                 String tmp = "";
-                if ((alarmOUT & 1) == 1)
+                if ((alarmOUT & (byte)ALARM_OUTPUT.OUTON) == (byte)ALARM_OUTPUT.OUTON)
                 {
                     tmp = "High";
                 }
@@ -230,10 +230,10 @@ namespace EvriTec
                 }
                 descriptionResult = descriptionResult + "[Set GP Output 2 " + tmp + "]";
             }
-            if ((alarmOUT & 64) == 64)
+            if ((alarmOUT & (byte)ALARM_OUTPUT.ALM1) == (byte)ALARM_OUTPUT.ALM1)
             {
                 String tmp = "";
-                if ((alarmOUT & 1) == 1)
+                if ((alarmOUT & (byte)ALARM_OUTPUT.OUTON) == (byte)ALARM_OUTPUT.OUTON)
                 {
                     tmp = "High";
                 }
@@ -243,10 +243,10 @@ namespace EvriTec
                 }
                 descriptionResult = descriptionResult + "[Set Alarm Loop 1 " + tmp + "]";
             }
-            if ((alarmOUT & 128) == 128)
+            if ((alarmOUT & (byte)ALARM_OUTPUT.ALM2) == (byte)ALARM_OUTPUT.ALM2)
             {
                 String tmp = "";
-                if ((alarmOUT & 1) == 1)
+                if ((alarmOUT & (byte)ALARM_OUTPUT.OUTON) == (byte)ALARM_OUTPUT.OUTON)
                 {
                     tmp = "High";
                 }
@@ -284,7 +284,7 @@ namespace EvriTec
                 {
                     // Targets above ALARM_GLOBALS.EQUATIONS (250) render as STOP; others are shown
                     // 1-based. 0x001000FF prints "[STOP]" and 0x00100004 prints "[GOTO Alarm #5]".
-                    if ((alarmEXT & (long)0xFF) > (uint)ALARM_GLOBALS.EQUATIONS)
+                    if ((alarmEXT & 0xFF) > (uint)ALARM_GLOBALS.EQUATIONS)
                     {
                          descriptionResult +="[STOP]";
                     }
@@ -311,35 +311,35 @@ namespace EvriTec
                         // Bits 8-11 hold the LED mode (0-4) and bits 12-15 the colour (1-3). The
                         // colour is shifted by only 8, which is why it is compared with 0x10-0x30.
                         // 0x00081308 prints "[Set Alert LED to Slow Flash][Color Red]".
-                        if (((alarmEXT & 0x0F00) >>8) == (long)0x00)
+                        if (((alarmEXT & 0x0F00) >>8) == 0x00)
                         {
                             descriptionResult = descriptionResult + "[Set Alert LED to Off]";
                         }
-                        if (((alarmEXT & 0x0F00) >>8) == (long)0x01)
+                        if (((alarmEXT & 0x0F00) >>8) == 0x01)
                         {
                             descriptionResult = descriptionResult + "[Set Alert LED to On]";
                         }
-                        if (((alarmEXT & 0x0F00) >>8) == (long)0x02)
+                        if (((alarmEXT & 0x0F00) >>8) == 0x02)
                         {
                             descriptionResult = descriptionResult + "[Set Alert LED to Dim]";
                         }
-                        if (((alarmEXT & 0x0F00) >>8) == (long)0x03)
+                        if (((alarmEXT & 0x0F00) >>8) == 0x03)
                         {
                             descriptionResult = descriptionResult + "[Set Alert LED to Slow Flash]";
                         }
-                        if (((alarmEXT & 0x0F00) >>8) == (long)0x04)
+                        if (((alarmEXT & 0x0F00) >>8) == 0x04)
                         {
                             descriptionResult = descriptionResult + "[Set Alert LED to Fast Flash]";
                         }
-                        if (((alarmEXT & (long)0xF000) >>8) ==(long)0x10)
+                        if (((alarmEXT & 0xF000) >>8) == 0x10)
                         {
                             descriptionResult = descriptionResult + "[Color Red]";
                         }
-                        if (((alarmEXT & (long)0xF000) >> 8) == (long)0x20)
+                        if (((alarmEXT & 0xF000) >> 8) == 0x20)
                         {
                             descriptionResult = descriptionResult + "[Color Green]";
                         }
-                        if (((alarmEXT & (long)0xF000) >> 8) == (long)0x30)
+                        if (((alarmEXT & 0xF000) >> 8) == 0x30)
                         {
                             descriptionResult = descriptionResult + "[Color Orange]";
                         }
@@ -447,13 +447,13 @@ namespace EvriTec
 
 
         public Byte alarmMODA = (byte)MODIFIERS.NONE;
-        public Byte alarmIDXA = (byte)0;
+        public Byte alarmIDXA = 0;
         public Byte alarmMODB = (byte)MODIFIERS.NONE;
-        public Byte alarmIDXB = (byte)0;
-        public Byte alarmOP = (byte)0;
+        public Byte alarmIDXB = 0;
+        public Byte alarmOP = 0;
         public Byte alarmACT = (byte)ALARM_ACTION.NONE;
         public Byte alarmOUT = (byte)ALARM_OUTPUT.NONE;
-        public Byte alarmMORE = (byte)0;
+        public Byte alarmMORE = 0;
         public long alarmEXT = 0;
         public String descriptionAlarmMODA = "";
         public String descriptionAlarmIDXA = "";
