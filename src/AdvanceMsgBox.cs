@@ -16,19 +16,17 @@ namespace EvriTec
 
         public static DialogResult show(string text, string caption, AdvanceMsgBoxButtons buttons)
         {
-            // When no picture or font size is given, the literals 4 and 3 fill them, as in the
-            // overloads below.
-            using (AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, 4, 3))
+            using (AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, (int)AdvanceMsgBoxImage.none, (int)AdvanceMsgBoxFontSize.large))
                 return msgBox.ShowDialog();
         }
         public static DialogResult show(string text, string caption, AdvanceMsgBoxButtons buttons, AdvanceMsgBoxImage picture)
         {
-            using (AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, (int)picture, 3))
+            using (AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, (int)picture, (int)AdvanceMsgBoxFontSize.large))
                 return msgBox.ShowDialog();
         }
         public static DialogResult show(string text, string caption, AdvanceMsgBoxButtons buttons, AdvanceMsgBoxFontSize size)
         {
-            using (AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, 4, (int)size))
+            using (AdvanceMsgBoxForm msgBox = new AdvanceMsgBoxForm(text, caption, (int)buttons, (int)AdvanceMsgBoxImage.none, (int)size))
                 return msgBox.ShowDialog();
         }
     }
