@@ -15,9 +15,7 @@ namespace EvriTec
 					// Elevate the process if it is not run as administrator.
 					try { if (!SatDOCKFirmwareUpgrade.Security.IsAdmin()) { SatDOCKFirmwareUpgrade.Security.RestartElevated(); Environment.Exit(0); return; } }catch { }
 
-					Pioneer AutomaticFSReset = new Pioneer();
-					AutomaticFSReset.setRegVals();
-					AutomaticFSReset = null;
+					new Pioneer().setRegVals();
 
 					Application.EnableVisualStyles();
 					Application.SetCompatibleTextRenderingDefault(false);
@@ -29,7 +27,7 @@ namespace EvriTec
 						MessageBox.Show("You are running older version of windows, some feature may not work correctly or may result in error", "Caution", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
 
-					System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-gb"); ;
+					System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-gb");
 					Application.Run(new splashScrn());
 					// Application.Run blocks until the splash form closes, so the main window
 					// opens only afterwards.
