@@ -57,7 +57,7 @@ namespace EvriTec
         {
             ArrayList availablecomm;
             availablecomm = serialcomms.GetComFriendlyNames();
-            int temp;
+            int commNum;
 
             foreach (string item in availablecomm)
             {
@@ -65,17 +65,17 @@ namespace EvriTec
                     continue;
                 string fileName;
                 TextWriter thetextfile;
-                temp = serialcomms.getCommNum(item);
+                commNum = serialcomms.getCommNum(item);
                 fileName = "";
 
                 try
                 {
                     // The batch file calls FM.EXE without a path, so the working directory must be
                     // the FM folder; it stays changed for the rest of the process.
-                    Environment.CurrentDirectory = Application.StartupPath.ToString() + "\\firmware\\FM";
-                    fileName = Application.StartupPath.ToString() + "\\firmware\\FM\\getComm.bat";
+                    Environment.CurrentDirectory = Application.StartupPath + "\\firmware\\FM";
+                    fileName = Application.StartupPath + "\\firmware\\FM\\getComm.bat";
                     thetextfile = new StreamWriter(fileName, false);
-                    thetextfile.Write("FM.EXE COM(" + temp + ",38400) DEVICE(LPC2468,12) READSIGNATURE");
+                    thetextfile.Write("FM.EXE COM(" + commNum + ",38400) DEVICE(LPC2468,12) READSIGNATURE");
                     thetextfile.Close();
                 }
                 catch (UnauthorizedAccessException)
@@ -122,7 +122,7 @@ namespace EvriTec
                             {
                                 // Returns the first port that answers, after a 2 second pause.
                                 waitfor2Sec();
-                                return temp;
+                                return commNum;
                             }
                         }
 
@@ -144,14 +144,13 @@ namespace EvriTec
             try
             {
                 ManagementPath path = new ManagementPath();
-                ManagementClass wmi;
                 path.Server = ".";
                 path.NamespacePath = "root\\CIMV2";
                 path.RelativePath = "Win32_PnPentity";
 
                 // Local WMI query of Win32_PnPEntity with a 2 second timeout; any failure reports
                 // the device as absent.
-                using (ManagementClass system32HardwareEnt = wmi = new ManagementClass(new ManagementScope(path), path, new ObjectGetOptions(null, new TimeSpan(0, 0, 0, 2), true)))
+                using (ManagementClass wmi = new ManagementClass(new ManagementScope(path), path, new ObjectGetOptions(null, new TimeSpan(0, 0, 0, 2), true)))
                 {
                     using (ManagementObjectCollection instances = wmi.GetInstances())
                     {
