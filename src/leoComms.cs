@@ -53,9 +53,9 @@ namespace EvriTec
             {
                 int ciCom = int.Parse(com);
 
-                string[] a = SerialPort.GetPortNames();
+                string[] portNames = SerialPort.GetPortNames();
                 
-                foreach (string s in a)
+                foreach (string s in portNames)
                 {
                     if (ciCom == getCommNum(s))
                     {
@@ -111,7 +111,7 @@ namespace EvriTec
                 bool connected = false;
                 
                 // The comport setting is a zero-based index: a stored 2 opens "COM3".
-                sp = new serial("COM" + (Convert.ToInt32(EvriTec.Properties.Settings.Default.comport.ToString()) + 1));
+                sp = new serial("COM" + (EvriTec.Properties.Settings.Default.comport + 1));
 
                 suppin = EvriTec.Properties.Settings.Default.supervisorPin.ToString();
                 if (sp.IsOpen)
@@ -283,7 +283,7 @@ namespace EvriTec
         /// </summary>
         public bool executeCode()
         {
-            sp = new serial("COM" + (Convert.ToInt32(EvriTec.Properties.Settings.Default.comport.ToString()) + 1));
+            sp = new serial("COM" + (EvriTec.Properties.Settings.Default.comport + 1));
             sp.connect();
             sp.writeLine("G 0 A");
             sp.disconnect();
@@ -415,18 +415,16 @@ namespace EvriTec
                 if (retry)
                 {
                     string s = "";
-                    int[] data = new int[10000];
                     for (int i = 0; sp.IsOpen && i < sp.BytesToRead; i++)
                     {
-                        int pointer = sp.ReadByte();
-                        data[i] = pointer;
-                        if ((pointer) == 60 || (pointer) == 62)
+                        int inByte = sp.ReadByte();
+                        if (inByte == 60 || inByte == 62)
                         {
-                            s = s + ((char)pointer).ToString();
+                            s = s + ((char)inByte).ToString();
                         }
                         else
                         {
-                            s = s + string.Format("{00:X2}", pointer) + " ";
+                            s = s + string.Format("{00:X2}", inByte) + " ";
                         }
                     }
                     Debug.WriteLine("ERROR inDATA:" + (sp.IsOpen ? sp.ReadExisting() : "") + "|Was expected:" + cmdResult);
