@@ -226,20 +226,20 @@ namespace EvriTec
             {
                 if (serialComms.sendCommand("@a", " OK ", 30000, ref res))
                 {
-                    string[] temp = res.Split(' ');
-                    for (int i = 0; i < temp.Length; i++)
+                    string[] tokens = res.Split(' ');
+                    for (int i = 0; i < tokens.Length; i++)
                     {
                         // Only the first token, and only when it is longer than 3 characters, sets
                         // the identity labels. A shorter first token leaves them unchanged.
-                        if (temp[i].Length > 3)
+                        if (tokens[i].Length > 3)
                         {
                             if (i == 0)
                             {
-                                string[] allData = temp[i].Split('-');
+                                string[] allData = tokens[i].Split('-');
                                 modelLBL.Text = allData[0].ToUpper();
-                                firmwareLBL.Text = allData[1].ToString();
-                                pcbLBL.Text = allData[2].ToString();
-                                serialLBL.Text = allData[3].ToString();
+                                firmwareLBL.Text = allData[1];
+                                pcbLBL.Text = allData[2];
+                                serialLBL.Text = allData[3];
 
                                 // Only a DALRARO model shows the tracking, phone line, backup and
                                 // GPS controls. It also reads the tracking state over the link
@@ -275,30 +275,30 @@ namespace EvriTec
                         }
                         // Input voltage is the text after "I:" up to the first '-'. For example,
                         // "I:12.3-x" gives "12.3".
-                        if (temp[i].Length > 2)
+                        if (tokens[i].Length > 2)
                         {
-                            if (temp[i].Substring(0, 2) == "I:")
+                            if (tokens[i].Substring(0, 2) == "I:")
                             {
-                                string[] allData = temp[i].Split('-');
+                                string[] allData = tokens[i].Split('-');
                                 inputvLBL.Text = allData[0].Substring(2).ToUpper();
                             }
                         }
 
 
-                        if (temp[i].Length > 2)
+                        if (tokens[i].Length > 2)
                         {
-                            if (temp[i].Substring(0, 2) == "B:")
+                            if (tokens[i].Substring(0, 2) == "B:")
                             {
-                                string[] allData = temp[i].Split('-');
+                                string[] allData = tokens[i].Split('-');
 
                             }
                         }
                         // GPS satellite count is everything after "S:".
-                        if (temp[i].Length > 2)
+                        if (tokens[i].Length > 2)
                         {
-                            if (temp[i].Substring(0, 2) == "S:")
+                            if (tokens[i].Substring(0, 2) == "S:")
                             {
-                                gpsSatsLBL.Text = temp[i].Substring(2);
+                                gpsSatsLBL.Text = tokens[i].Substring(2);
                             }
                         }
                     }
@@ -779,7 +779,7 @@ namespace EvriTec
             try
             {
                 System.Diagnostics.Process externalProcess = new System.Diagnostics.Process();
-                string filePath = Application.StartupPath.ToString() + @"\Documentation\DalraRo Management System_manual.pdf";
+                string filePath = Application.StartupPath + @"\Documentation\DalraRo Management System_manual.pdf";
                 System.Diagnostics.Debug.WriteLine(filePath);
                 externalProcess.StartInfo.FileName = filePath;
                 externalProcess.Start();
@@ -882,8 +882,8 @@ namespace EvriTec
                 int index = strFirmware.IndexOf('t');
                 if (index > -1 && index < strFirmware.Length)
                     strFirmware = strFirmware.Remove(strFirmware.IndexOf('t'), 1);
-                double doubleTemp = Convert.ToDouble(strFirmware.Trim(), System.Globalization.CultureInfo.InvariantCulture);
-                if (doubleTemp < 2.6)
+                double version = Convert.ToDouble(strFirmware.Trim(), System.Globalization.CultureInfo.InvariantCulture);
+                if (version < 2.6)
                 {
                     if (System.Windows.Forms.MessageBox.Show
                         ("An older version of firmware has been detected, please update the firmware to version 2.6 or later." + System.Environment.NewLine +
