@@ -166,7 +166,9 @@ namespace EvriTec
             // only as a message box. The dialog and its edits stay open either way.
             try
             {
-                System.Diagnostics.Process p; p = new System.Diagnostics.Process(); string f = Application.StartupPath.ToString() + @"\Documentation\DalraRo Management System_manual.pdf"; p.StartInfo.FileName = f; p.Start();
+                System.Diagnostics.Process p = new System.Diagnostics.Process();
+                p.StartInfo.FileName = Application.StartupPath + @"\Documentation\DalraRo Management System_manual.pdf";
+                p.Start();
             }
             catch
             {
