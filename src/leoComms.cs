@@ -418,7 +418,7 @@ namespace EvriTec
                     for (int i = 0; sp.IsOpen && i < sp.BytesToRead; i++)
                     {
                         int inByte = sp.ReadByte();
-                        if (inByte == 60 || inByte == 62)
+                        if (inByte == '<' || inByte == '>')
                         {
                             s = s + ((char)inByte).ToString();
                         }
